@@ -38,8 +38,7 @@ namespace ZalleDor
                     foreach (string line in FileFunctions.ReadAsciiFile (pathSettings, true))
                     {
                         VariablesWatchListRecords record = new VariablesWatchListRecords();
-                        List<string> stringData = new List<string>();
-                        stringData = StringFunctions.ParseCommaDelimitedData(line);
+                        List<string> stringData = StringFunctions.ParseCommaDelimitedData(line);
                         // Each line needs at least two comma-separated fields, call first, then
                         // description. A shorter line throws, which stops the load and keeps only
                         // the records added before it.
